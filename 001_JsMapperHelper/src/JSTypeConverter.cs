@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace JsMapper.Helper
 {
@@ -6,14 +7,13 @@ namespace JsMapper.Helper
   {
     public static string ToJsFormatted(this object obj)
     {
-      var value = obj.ToString();
+      var value = Convert.ToString(obj, CultureInfo.InvariantCulture);
 
       // js float reading
       {
         float floatValue;
-        // Parsing uses the current culture, so text like "1,5" may count as a number and be
-        // returned unquoted.
-        var isFloat = float.TryParse(value, out floatValue);
+        // Invariant culture without thousands separators, so text like "1,5" stays quoted.
+        var isFloat = float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out floatValue);
         if (isFloat)
           return value;
       }

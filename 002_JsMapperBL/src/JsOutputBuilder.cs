@@ -30,8 +30,7 @@ namespace JsMapper.BL
             var nsCheck = ForJsNamespace(ns);
             var objectDefinition = $"{model.Name}={modelJs};";
 
-            // An empty namespace passes this check, giving a leading dot, as in ".Name=...".
-            return ns == null
+            return string.IsNullOrEmpty(ns)
                        ? $"{nsCheck} {objectDefinition}"
                        : $"{nsCheck} {ns}.{objectDefinition}";
         }

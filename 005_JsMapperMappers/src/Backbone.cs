@@ -33,12 +33,11 @@ namespace JsMapper.Mappers
                 list.Add(urlCode);
             }
 
-            // The validation entries are added without their own key, so they sit beside defaults
-            // and the other options in the same literal.
+            // The validation entries go under their own key, where Backbone.Validation reads them.
             if (model.Validations.Count > 0)
             {
                 var val = GetValidation(model);
-                list.Add(val);
+                list.Add($"validation: {{{val}}}");
             }
 
             var properties = string.Join(",", list);

@@ -42,9 +42,8 @@ namespace JsMapper.Mappers
                 return new List<string>();
             }
 
-            // Validators with no mapping still add an empty string, which leaves an empty item in
-            // the joined extend list.
-            return validationMappingGroup.SelectMany(vals => vals, (vals, v) => GetValidator(v)).ToList();
+            // Validators with no mapping give an empty string and are left out.
+            return validationMappingGroup.SelectMany(vals => vals, (vals, v) => GetValidator(v)).Where(v => !string.IsNullOrEmpty(v)).ToList();
         }
 
         private string GetValidator(System.ComponentModel.DataAnnotations.ValidationAttribute v)

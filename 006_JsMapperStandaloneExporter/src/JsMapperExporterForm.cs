@@ -23,7 +23,7 @@ namespace JsMapper.StandaloneExporter
         {
             // Each item is shown by its mapper's type name, so two mappers of the same type would
             // look alike.
-            var mappers = JsMapperRepository.GetAll().Select(mapper => new KeyValuePair<string, IJsModelMapper>(mapper.GetType().Name, mapper));
+            var mappers = JsMapperRepository.GetAll().Select(mapper => new KeyValuePair<string, IJsModelMapper>(mapper.GetType().Name, mapper)).ToList();
             // "Key" and "Value" must match the KeyValuePair property names, or binding fails.
             ComboBoxMappers.DisplayMember = "Key";
             ComboBoxMappers.ValueMember = "Value";
