@@ -14,6 +14,7 @@ namespace JsMapper.Tests
             Assert.Equal("true", true.ToJsFormatted());
             Assert.Equal("'abc'", "abc".ToJsFormatted());
             Assert.Equal("'1,5'", "1,5".ToJsFormatted());
+            Assert.Equal(@"'it\'s C:\\'", @"it's C:\".ToJsFormatted());
         }
 
         [Fact]
@@ -37,7 +38,8 @@ namespace JsMapper.Tests
             Assert.Equal("number", typeof (int).GetJsType());
             Assert.Equal("boolean", typeof (bool).GetJsType());
             Assert.Equal("string", typeof (string).GetJsType());
-            Assert.Equal("object", typeof (double).GetJsType());
+            Assert.Equal("number", typeof (double).GetJsType());
+            Assert.Equal("object", typeof (System.DateTime).GetJsType());
         }
     }
 }

@@ -12,7 +12,7 @@ namespace JsMapper.Tests
             var js = new Backbone().GetJs(JsModelBuilder.Create<Person>());
 
             Assert.StartsWith("Backbone.Model.extend({defaults: {Id:'',Name:'',Active:true,Homepage:'',Employer:''},"
-                + "idAttribute: 'Id',urlRoot: 'api/person',validation: {Name: [{required: true},{minLength: 2}],Homepage: [", js);
+                + "idAttribute: 'Id',urlRoot: 'api/person',validation: {Name: [{msg: 'Can\\'t be empty',required: true},{minLength: 2}],Homepage: [", js);
             Assert.EndsWith("]}})", js);
         }
 
@@ -32,7 +32,7 @@ namespace JsMapper.Tests
             var js = new TypeScript().GetJs(JsModelBuilder.Create<Person>());
 
             Assert.Equal("export module app {export module people {export class Person {"
-                + "Id: number;Name: string;Active: bool;Homepage: string;Employer: app.bo.Company;}}}", js);
+                + "Id: number;Name: string;Active: boolean;Homepage: string;Employer: app.bo.Company;}}}", js);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace JsMapper.Tests
         [Key]
         public int Id { get; set; }
 
-        [Required, MinLength(2)]
+        [Required(ErrorMessage = "Can't be empty"), MinLength(2)]
         public string Name { get; set; }
 
         [DefaultValue(true)]

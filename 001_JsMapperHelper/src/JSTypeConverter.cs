@@ -12,8 +12,9 @@ namespace JsMapper.Helper
       // js float reading
       {
         float floatValue;
-        // Invariant culture without thousands separators, so text like "1,5" stays quoted.
-        var isFloat = float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out floatValue);
+        // Invariant culture without thousands separators or surrounding spaces, so text like "1,5"
+        // or " 1" stays quoted.
+        var isFloat = float.TryParse(value, NumberStyles.Float & ~NumberStyles.AllowLeadingWhite & ~NumberStyles.AllowTrailingWhite, CultureInfo.InvariantCulture, out floatValue);
         if (isFloat)
           return value;
       }
@@ -27,7 +28,7 @@ namespace JsMapper.Helper
           return value.ToLower();
       }
 
-      return string.Format(@"'{0}'", value);
+      return string.Format(@"'{0}'", value.Replace(@"\", @"\\").Replace("'", @"\'"));
     }
 
     public static string GetJsType(this Type obj)
@@ -35,8 +36,7 @@ namespace JsMapper.Helper
       if (obj == typeof(string))
         return "string";
 
-      // Types not listed here, such as double or byte, fall through to "object".
-      if (obj == typeof(int) || obj == typeof(float) || obj == typeof(decimal) || obj == typeof(long) || obj == typeof(short))
+      if (obj == typeof(int) || obj == typeof(float) || obj == typeof(double) || obj == typeof(decimal) || obj == typeof(long) || obj == typeof(short) || obj == typeof(byte))
         return "number";
 
       if (obj == typeof(bool))

@@ -38,10 +38,9 @@ namespace JsMapper.Mappers
             var type = JsTypeConverter.GetJsType(property.PropertyType);
             switch (type)
             {
-                // Converter results are renamed for this output: boolean becomes bool and object
-                // becomes any.
+                // Converter results are kept for this output, except object, which becomes any.
                 case "boolean":
-                    return "bool";
+                    return "boolean";
                 case "object":
                     return "any";
                 default:

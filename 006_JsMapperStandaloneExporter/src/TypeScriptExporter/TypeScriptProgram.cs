@@ -16,7 +16,7 @@ namespace JsMapper.StandaloneExporter.TypeScriptExporter
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new JsMapperExporterForm());
+            Application.Run(new TypeScriptExporterForm());
         }
     }
 }
