@@ -28,6 +28,14 @@ namespace JsMapper.Helper
           return value.ToLower();
       }
 
+      return value.ToJsString();
+    }
+
+    /// <summary>
+    /// Quotes text as a script string literal, escaping backslash and apostrophe.
+    /// </summary>
+    public static string ToJsString(this string value)
+    {
       return string.Format(@"'{0}'", value.Replace(@"\", @"\\").Replace("'", @"\'"));
     }
 

@@ -69,7 +69,7 @@ namespace JsMapper.Mappers
                     // validator yields "{}" for that entry.
                     if (!string.IsNullOrEmpty(v.ErrorMessage))
                     {
-                        valOptions.Add($"msg: '{v.ErrorMessage.Replace(@"\", @"\\").Replace("'", @"\'")}'");
+                        valOptions.Add($"msg: {v.ErrorMessage.ToJsString()}");
                     }
                     var validator = GetValidator(v);
                     if (!string.IsNullOrEmpty(validator))

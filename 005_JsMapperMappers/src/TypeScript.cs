@@ -39,8 +39,6 @@ namespace JsMapper.Mappers
             switch (type)
             {
                 // Converter results are kept for this output, except object, which becomes any.
-                case "boolean":
-                    return "boolean";
                 case "object":
                     return "any";
                 default:
