@@ -136,11 +136,11 @@ namespace JsMapper.BL
             var dict = new Dictionary<PropertyInfo, DefaultValueAttribute>();
             foreach (var prop in props)
             {
-                var all = prop.GetCustomAttribute<DefaultValueAttribute>();
-                if (all == null)
+                var defaultValue = prop.GetCustomAttribute<DefaultValueAttribute>();
+                if (defaultValue == null)
                     continue;
 
-                dict.Add(prop, all);
+                dict.Add(prop, defaultValue);
             }
             return dict;
         }

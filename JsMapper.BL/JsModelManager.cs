@@ -124,9 +124,9 @@ namespace JsMapper.BL
             return output;
         }
 
-        public static string GetJsOutput<TY, T>() where TY : class where T : class, IJsModelMapper
+        public static string GetJsOutput<TModel, T>() where TModel : class where T : class, IJsModelMapper
         {
-            return GetJsOutput<T>(typeof (TY));
+            return GetJsOutput<T>(typeof (TModel));
         }
 
         #endregion

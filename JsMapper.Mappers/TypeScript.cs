@@ -77,7 +77,7 @@ namespace JsMapper.Mappers
             return tsProperties.Aggregate(string.Empty, (current, property) => current + $"{property.Key}: {property.Value};");
         }
 
-        private string WrapCodeInModule(string jsNamespace, string interfaceName, string code)
+        private string WrapCodeInModule(string jsNamespace, string className, string code)
         {
             var tsModule = string.Empty;
             // The module count is kept so the closing braces match the openings.
@@ -98,7 +98,7 @@ namespace JsMapper.Mappers
                 }
             }
 
-            tsModule += $"export class {interfaceName} {{{code}}}";
+            tsModule += $"export class {className} {{{code}}}";
 
             for (var i = 0; i < depth; i++)
             {

@@ -71,9 +71,9 @@ namespace JsMapper.StandaloneExporter
 
             Exporter.Export1FilePerModel(assembly, exportPath, wrapped, mapper, "js");
 
-            DialogResult open_folder_result = MessageBox.Show("Export is done.\nWould you like to open the Folder?", "Export finished", MessageBoxButtons.YesNo);
+            DialogResult openResult = MessageBox.Show("Export is done.\nWould you like to open the Folder?", "Export finished", MessageBoxButtons.YesNo);
 
-            if (open_folder_result == DialogResult.Yes)
+            if (openResult == DialogResult.Yes)
                 Process.Start(exportPath);
         }
 
@@ -103,9 +103,9 @@ namespace JsMapper.StandaloneExporter
 
             Exporter.Export1File(assembly, exportPath, wrapped, mapper);
 
-            DialogResult open_folder_result = MessageBox.Show("Export is done.\nWould you like to open the File?", "Export finished", MessageBoxButtons.YesNo);
+            DialogResult openResult = MessageBox.Show("Export is done.\nWould you like to open the File?", "Export finished", MessageBoxButtons.YesNo);
 
-            if (open_folder_result == DialogResult.Yes)
+            if (openResult == DialogResult.Yes)
                 Process.Start(exportPath);
         }
     }

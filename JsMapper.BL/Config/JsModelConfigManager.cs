@@ -87,7 +87,7 @@ namespace JsMapper.BL.Config
 
             // Assembly.GetTypes throws ReflectionTypeLoadException if any loaded assembly has
             // types that cannot be loaded.
-            var types = AppDomain.CurrentDomain.GetAssemblies().SelectMany(assmbls => assmbls.GetTypes(), (a, t) => t)
+            var types = AppDomain.CurrentDomain.GetAssemblies().SelectMany(assembly => assembly.GetTypes())
                 .Where(x => Attribute.IsDefined(x, typeof (JsModelAttribute))).ToList();
 
             var eventArgs = new JsModelCollectionEventArgs(types);

@@ -41,15 +41,15 @@ namespace JsMapper.BL.Config
             return SetCache(true);
         }
 
-        public JsModelFluentConfig SetCache(bool c)
+        public JsModelFluentConfig SetCache(bool useCache)
         {
-            UseCache = c;
+            UseCache = useCache;
             return this;
         }
 
-        public JsModelFluentConfig AndSetCache(bool c)
+        public JsModelFluentConfig AndSetCache(bool useCache)
         {
-            return SetCache(c);
+            return SetCache(useCache);
         }
 
         public JsModelFluentConfig ScanForViewModels()
@@ -66,9 +66,9 @@ namespace JsMapper.BL.Config
         /// <summary>
         /// Scanning requires an OnCollection subscriber, or initialisation throws.
         /// </summary>
-        public JsModelFluentConfig SetScanForViewModels(bool s)
+        public JsModelFluentConfig SetScanForViewModels(bool scanJsModels)
         {
-            ScanJsModels = s;
+            ScanJsModels = scanJsModels;
             return this;
         }
 
